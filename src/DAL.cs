@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Odbc;
+using System.Data.SqlClient;
+using Oracle.ManagedDataAccess.Client;
+using Excel;
+using System.IO;
+namespace Juxtapose
+{
+    class DAL : IDisposable
+    {
+        List<string> CnnDriverList = new List<string> {"Microsoft SQL Server","Oracle 11g"};
+
+
+        void IDisposable.Dispose()
+        { }
+
+        public List<string> ConnectionList()
+        {
+            return CnnDriverList;
+        }
+
+        public bool TestConnection(int Cnntype, string USRServer, string USRInitCatalog, bool USRTrusted, string USRlogin, string USRPass, string USRPort)
+        {
+            if (Cnntype == CnnDriverList.IndexOf("Microsoft SQL Server"))
+            { return TestConnection_MSSQL(USRServer, USRInitCatalog, USRTrusted, USRlogin, USRPass); }
+            if (Cnntype == CnnDriverList.IndexOf("Oracle"))
+            { return TestConnection_Oracle(USRServer,USRPort,USRlogin,USRPass); }
+            if (Cnntype == CnnDriverList.IndexOf("Redshift"))
+            { return TestConnection_ODBC_Redshift(USRServer, USRInitCatalog, USRPort, USRlogin, USRPass); }
+            return false;
+        }
+
+        public DataTable GetData(string strQuery, string CnnName, ref string errMessage)
+        {
+           
+            return null;
+        }
+
+
+
+        private bool TestConnection_MSSQL(string USRServer, string USRInitCatalog, bool USRTrusted, string USRlogin, string USRPass)
+        {
+            try
+            {
+                SqlConnection Cnn = new SqlConnection();
+                SqlConnectionStringBuilder SQLBuilder = new SqlConnectionStringBuilder();
+                SQLBuilder.DataSource = USRServer;
+                SQLBuilder.InitialCatalog = USRInitCatalog;
+                SQLBuilder.IntegratedSecurity = USRTrusted;
+              
+                if (!USRTrusted)
+                {
+                    SQLBuilder.UserID = USRlogin;
+                    SQLBuilder.Password = USRPass;
+                }
+
+                Cnn.ConnectionString = SQLBuilder.ConnectionString;
+                Cnn.Open();
+                Cnn.Close();
+                return true;
+            }
+            catch 
+            {
+                return false;
+            }
+        }
+
+        private bool TestConnection_Oracle(string USRServer, string USRPort, string USRlogin, string USRPass)
+        {
+            string lstWhere = "";
+            try
+            {
+                OracleConnection Cnn = new OracleConnection();
+                lstWhere = "user id=" + USRlogin + ";password=" + USRPass + ";data source=" + USRServer + ":" + USRPort;
+                Cnn.ConnectionString = lstWhere;
+                Cnn.Open();
+                Cnn.Close();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                string p = ex.Message;
+                return false;
+            }
+        }
+
+        private bool TestConnection_ODBC_Redshift(string USRServer, string USRInitCatalog, string USRPort, string USRlogin, string USRPass)
+        {
+            string lstWhere = "";
+            try
+            {
+                OdbcConnection Cnn = new OdbcConnection();
+                lstWhere = string.Format("Driver={{Amazon Redshift (x64)}};"+
+                                  "Server={0};"+
+                                  "Database={1};"+
+                                  "UID={2};"+
+                                  "PWD={3};"+
+                                  "Port={4};"+
+                                  "SSL=true;"+
+                                  "Sslmode=Require;"+
+                                  "MaxVarchar=1000;"+
+                                  "UseUnicode=1", USRServer,USRInitCatalog,USRlogin,USRPass,USRPort);
+                Cnn.ConnectionString = lstWhere;
+                Cnn.Open();
+                Cnn.Close();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                string p = ex.Message;
+                return false;
+            }
+        }
+
+
+        public DataTable Get_Excel_DT(string FileName, ref string jxtErrorMessage)
+        {
+            DataTable dltable=new DataTable();
+            jxtErrorMessage = "";
+            try
+            {
+                FileInfo NewFile = new FileInfo(FileName);
+
+                if (NewFile.Length > 5000000)
+                {
+                    jxtErrorMessage = "size";
+                    return dltable;
+                }
+                
+                IExcelDataReader excelReader;
+                FileStream stream = File.Open(FileName, FileMode.Open, FileAccess.Read);
+                
+                if (FileName.Substring(FileName.Length - 1, 1).ToLower() == "x")
+                { excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream); }
+                else
+                { excelReader = ExcelReaderFactory.CreateBinaryReader(stream); }
+
+                //3. DataSet - The result of each spreadsheet will be created in the result.Tables
+                excelReader.IsFirstRowAsColumnNames = true;
+                excelReader.AsDataSet();
+                dltable = excelReader.AsDataSet().Tables[0];
+
+            }
+            catch(Exception ex)
+            {
+                jxtErrorMessage = ex.Message;
+            }
+            return dltable;
+        }
+
+    }
+}
