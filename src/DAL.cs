@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.Odbc;
 using System.Data.SqlClient;
 using Oracle.ManagedDataAccess.Client;
@@ -10,7 +11,7 @@ namespace Juxtapose
 {
     class DAL : IDisposable
     {
-        List<string> CnnDriverList = new List<string> {"Microsoft SQL Server","Oracle 11g"};
+        List<string> CnnDriverList = new List<string> {"Microsoft SQL Server","Oracle 11g","Redshift"};
 
 
         void IDisposable.Dispose()
@@ -25,7 +26,7 @@ namespace Juxtapose
         {
             if (Cnntype == CnnDriverList.IndexOf("Microsoft SQL Server"))
             { return TestConnection_MSSQL(USRServer, USRInitCatalog, USRTrusted, USRlogin, USRPass); }
-            if (Cnntype == CnnDriverList.IndexOf("Oracle"))
+            if (Cnntype == CnnDriverList.IndexOf("Oracle 11g"))
             { return TestConnection_Oracle(USRServer,USRPort,USRlogin,USRPass); }
             if (Cnntype == CnnDriverList.IndexOf("Redshift"))
             { return TestConnection_ODBC_Redshift(USRServer, USRInitCatalog, USRPort, USRlogin, USRPass); }
@@ -34,8 +35,34 @@ namespace Juxtapose
 
         public DataTable GetData(string strQuery, string CnnName, ref string errMessage)
         {
-           
-            return null;
+            DataTable dltable = new DataTable();
+            errMessage = "";
+            try
+            {
+                JuxWinReg WinReg = new JuxWinReg();
+                WinReg.getConnection(CnnName);
+                int Cnntype = int.Parse(WinReg.CnnEngine);
+                DbConnection Cnn = null;
+                if (Cnntype == CnnDriverList.IndexOf("Microsoft SQL Server"))
+                { Cnn = Connection_MSSQL(WinReg.CnnServer, WinReg.InitialCatalog, WinReg.CnnTrusted, WinReg.CnnUsr, WinReg.CnnPass); }
+                if (Cnntype == CnnDriverList.IndexOf("Oracle 11g"))
+                { Cnn = Connection_Oracle(WinReg.CnnServer, WinReg.CnnPort, WinReg.CnnUsr, WinReg.CnnPass); }
+                if (Cnntype == CnnDriverList.IndexOf("Redshift"))
+                { Cnn = Connection_ODBC_Redshift(WinReg.CnnServer, WinReg.InitialCatalog, WinReg.CnnPort, WinReg.CnnUsr, WinReg.CnnPass); }
+
+                using (Cnn)
+                {
+                    Cnn.Open();
+                    DbCommand Cmd = Cnn.CreateCommand();
+                    Cmd.CommandText = strQuery;
+                    dltable.Load(Cmd.ExecuteReader());
+                }
+            }
+            catch (Exception ex)
+            {
+                errMessage = ex.Message;
+            }
+            return dltable;
         }
 
 
@@ -44,19 +71,7 @@ namespace Juxtapose
         {
             try
             {
-                SqlConnection Cnn = new SqlConnection();
-                SqlConnectionStringBuilder SQLBuilder = new SqlConnectionStringBuilder();
-                SQLBuilder.DataSource = USRServer;
-                SQLBuilder.InitialCatalog = USRInitCatalog;
-                SQLBuilder.IntegratedSecurity = USRTrusted;
-              
-                if (!USRTrusted)
-                {
-                    SQLBuilder.UserID = USRlogin;
-                    SQLBuilder.Password = USRPass;
-                }
-
-                Cnn.ConnectionString = SQLBuilder.ConnectionString;
+                SqlConnection Cnn = Connection_MSSQL(USRServer, USRInitCatalog, USRTrusted, USRlogin, USRPass);
                 Cnn.Open();
                 Cnn.Close();
                 return true;
@@ -67,14 +82,29 @@ namespace Juxtapose
             }
         }
 
+        private SqlConnection Connection_MSSQL(string USRServer, string USRInitCatalog, bool USRTrusted, string USRlogin, string USRPass)
+        {
+            SqlConnection Cnn = new SqlConnection();
+            SqlConnectionStringBuilder SQLBuilder = new SqlConnectionStringBuilder();
+            SQLBuilder.DataSource = USRServer;
+            SQLBuilder.InitialCatalog = USRInitCatalog;
+            SQLBuilder.IntegratedSecurity = USRTrusted;
+          
+            if (!USRTrusted)
+            {
+                SQLBuilder.UserID = USRlogin;
+                SQLBuilder.Password = USRPass;
+            }
+
+            Cnn.ConnectionString = SQLBuilder.ConnectionString;
+            return Cnn;
+        }
+
         private bool TestConnection_Oracle(string USRServer, string USRPort, string USRlogin, string USRPass)
         {
-            string lstWhere = "";
             try
             {
-                OracleConnection Cnn = new OracleConnection();
-                lstWhere = "user id=" + USRlogin + ";password=" + USRPass + ";data source=" + USRServer + ":" + USRPort;
-                Cnn.ConnectionString = lstWhere;
+                OracleConnection Cnn = Connection_Oracle(USRServer, USRPort, USRlogin, USRPass);
                 Cnn.Open();
                 Cnn.Close();
                 return true;
@@ -86,23 +116,20 @@ namespace Juxtapose
             }
         }
 
-        private bool TestConnection_ODBC_Redshift(string USRServer, string USRInitCatalog, string USRPort, string USRlogin, string USRPass)
+        private OracleConnection Connection_Oracle(string USRServer, string USRPort, string USRlogin, string USRPass)
         {
             string lstWhere = "";
+            OracleConnection Cnn = new OracleConnection();
+            lstWhere = "user id=" + USRlogin + ";password=" + USRPass + ";data source=" + USRServer + ":" + USRPort;
+            Cnn.ConnectionString = lstWhere;
+            return Cnn;
+        }
+
+        private bool TestConnection_ODBC_Redshift(string USRServer, string USRInitCatalog, string USRPort, string USRlogin, string USRPass)
+        {
             try
             {
-                OdbcConnection Cnn = new OdbcConnection();
-                lstWhere = string.Format("Driver={{Amazon Redshift (x64)}};"+
-                                  "Server={0};"+
-                                  "Database={1};"+
-                                  "UID={2};"+
-                                  "PWD={3};"+
-                                  "Port={4};"+
-                                  "SSL=true;"+
-                                  "Sslmode=Require;"+
-                                  "MaxVarchar=1000;"+
-                                  "UseUnicode=1", USRServer,USRInitCatalog,USRlogin,USRPass,USRPort);
-                Cnn.ConnectionString = lstWhere;
+                OdbcConnection Cnn = Connection_ODBC_Redshift(USRServer, USRInitCatalog, USRPort, USRlogin, USRPass);
                 Cnn.Open();
                 Cnn.Close();
                 return true;
@@ -112,6 +139,24 @@ namespace Juxtapose
                 string p = ex.Message;
                 return false;
             }
+        }
+
+        private OdbcConnection Connection_ODBC_Redshift(string USRServer, string USRInitCatalog, string USRPort, string USRlogin, string USRPass)
+        {
+            string lstWhere = "";
+            OdbcConnection Cnn = new OdbcConnection();
+            lstWhere = string.Format("Driver={{Amazon Redshift (x64)}};"+
+                              "Server={0};"+
+                              "Database={1};"+
+                              "UID={2};"+
+                              "PWD={3};"+
+                              "Port={4};"+
+                              "SSL=true;"+
+                              "Sslmode=Require;"+
+                              "MaxVarchar=1000;"+
+                              "UseUnicode=1", USRServer,USRInitCatalog,USRlogin,USRPass,USRPort);
+            Cnn.ConnectionString = lstWhere;
+            return Cnn;
         }
 
 
