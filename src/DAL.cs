@@ -175,18 +175,21 @@ namespace Juxtapose
                 }
                 
                 IExcelDataReader excelReader;
-                FileStream stream = File.Open(FileName, FileMode.Open, FileAccess.Read);
-                
-                if (FileName.Substring(FileName.Length - 1, 1).ToLower() == "x")
-                { excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream); }
-                else
-                { excelReader = ExcelReaderFactory.CreateBinaryReader(stream); }
+                using (FileStream stream = File.Open(FileName, FileMode.Open, FileAccess.Read))
+                {
+                    if (FileName.Substring(FileName.Length - 1, 1).ToLower() == "x")
+                    { excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream); }
+                    else
+                    { excelReader = ExcelReaderFactory.CreateBinaryReader(stream); }
 
-                //3. DataSet - The result of each spreadsheet will be created in the result.Tables
-                excelReader.IsFirstRowAsColumnNames = true;
-                excelReader.AsDataSet();
-                dltable = excelReader.AsDataSet().Tables[0];
-
+                    using (excelReader)
+                    {
+                        //3. DataSet - The result of each spreadsheet will be created in the result.Tables
+                        excelReader.IsFirstRowAsColumnNames = true;
+                        excelReader.AsDataSet();
+                        dltable = excelReader.AsDataSet().Tables[0];
+                    }
+                }
             }
             catch(Exception ex)
             {

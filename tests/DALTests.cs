@@ -21,6 +21,7 @@ namespace Juxtapose.Tests
             Assert.Equal(2, sheet.Rows.Count);
             Assert.Equal("Pear", sheet.Rows[1]["Name"]);
             Assert.Equal(5.0, sheet.Rows[1]["Qty"]);
+            File.Open(FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
 
         [Fact]
@@ -33,6 +34,24 @@ namespace Juxtapose.Tests
                 string errMessage = null;
                 Assert.Equal(0, Dal.Get_Excel_DT(FileName, ref errMessage).Rows.Count);
                 Assert.Equal("size", errMessage);
+            }
+            finally
+            {
+                File.Delete(FileName);
+            }
+        }
+
+        [Fact]
+        public void ReleasesAFileItCannotRead()
+        {
+            string FileName = Path.GetTempFileName() + ".xlsx";
+            File.WriteAllText(FileName, "Name,Qty");
+            try
+            {
+                string errMessage = null;
+                Dal.Get_Excel_DT(FileName, ref errMessage);
+                Assert.NotEqual("", errMessage);
+                File.Open(FileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
             finally
             {

@@ -1,11 +1,12 @@
 // Stand-in for the ExcelDataReader 2.x API (namespace Excel) that DAL was written against; no registry here serves 2.x.
 // It holds only what DAL calls and hands the reading on to ExcelDataReader 3.6.0.
+using System;
 using System.Data;
 using System.IO;
 
 namespace Excel
 {
-    public interface IExcelDataReader
+    public interface IExcelDataReader : IDisposable
     {
         bool IsFirstRowAsColumnNames { get; set; }
 
@@ -62,6 +63,11 @@ namespace Excel
                 }
             } while (reader.NextResult());
             return result;
+        }
+
+        public void Dispose()
+        {
+            reader.Dispose();
         }
     }
 }
