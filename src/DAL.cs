@@ -109,19 +109,16 @@ namespace Juxtapose
                 Cnn.Close();
                 return true;
             }
-            catch (Exception ex)
+            catch
             {
-                string p = ex.Message;
                 return false;
             }
         }
 
         private OracleConnection Connection_Oracle(string USRServer, string USRPort, string USRlogin, string USRPass)
         {
-            string lstWhere = "";
             OracleConnection Cnn = new OracleConnection();
-            lstWhere = "user id=" + USRlogin + ";password=" + USRPass + ";data source=" + USRServer + ":" + USRPort;
-            Cnn.ConnectionString = lstWhere;
+            Cnn.ConnectionString = "user id=" + USRlogin + ";password=" + USRPass + ";data source=" + USRServer + ":" + USRPort;
             return Cnn;
         }
 
@@ -134,18 +131,16 @@ namespace Juxtapose
                 Cnn.Close();
                 return true;
             }
-            catch (Exception ex)
+            catch
             {
-                string p = ex.Message;
                 return false;
             }
         }
 
         private OdbcConnection Connection_ODBC_Redshift(string USRServer, string USRInitCatalog, string USRPort, string USRlogin, string USRPass)
         {
-            string lstWhere = "";
             OdbcConnection Cnn = new OdbcConnection();
-            lstWhere = string.Format("Driver={{Amazon Redshift (x64)}};"+
+            Cnn.ConnectionString = string.Format("Driver={{Amazon Redshift (x64)}};"+
                               "Server={0};"+
                               "Database={1};"+
                               "UID={2};"+
@@ -155,7 +150,6 @@ namespace Juxtapose
                               "Sslmode=Require;"+
                               "MaxVarchar=1000;"+
                               "UseUnicode=1", USRServer,USRInitCatalog,USRlogin,USRPass,USRPort);
-            Cnn.ConnectionString = lstWhere;
             return Cnn;
         }
 
