@@ -140,9 +140,9 @@ namespace Juxtapose
             else
             {
                 String[] JxtList = JxtUser.GetSubKeyNames();
-                foreach (String strSNName in JxtList)
+                foreach (String connectionName in JxtList)
                 {
-                    ReturnList.Add(strSNName.ToString());
+                    ReturnList.Add(connectionName);
                 }
             }
             return ReturnList;
@@ -198,9 +198,9 @@ namespace Juxtapose
             else
             {
                 String[] JxtList = JxtUser.GetSubKeyNames();
-                foreach (String strSNName in JxtList)
+                foreach (String favoriteName in JxtList)
                 {
-                    ReturnList.Add(strSNName.ToString());
+                    ReturnList.Add(favoriteName);
                 }
             }
             return ReturnList;
@@ -234,9 +234,9 @@ namespace Juxtapose
             Registry.SetValue(newFavoriteElement, "IgnoreLst", Ignore);
             if (isDefault && RegFav != null)
             {
-                foreach (String strSNName in RegFav.GetSubKeyNames())
+                foreach (String existingFavorite in RegFav.GetSubKeyNames())
                 {
-                    Registry.SetValue(RegMasterFavorite + strSNName.ToString(), "DefaultFlag", "0");
+                    Registry.SetValue(RegMasterFavorite + existingFavorite, "DefaultFlag", "0");
                 }
             }
             Registry.SetValue(newFavoriteElement, "DefaultFlag", defaultFlag);
