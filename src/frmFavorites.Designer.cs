@@ -17,7 +17,7 @@ namespace Juxtapose
 
         private void InitializeComponent()
         {
-            this.tbSerach = new System.Windows.Forms.TextBox();
+            this.tbSearch = new System.Windows.Forms.TextBox();
             this.lbFavorites = new System.Windows.Forms.ListBox();
             this.gbSaved = new System.Windows.Forms.GroupBox();
             this.btnSearch = new System.Windows.Forms.Button();
@@ -43,12 +43,12 @@ namespace Juxtapose
             this.groupBox2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // tbSerach
+            // tbSearch
             // 
-            this.tbSerach.Location = new System.Drawing.Point(37, 362);
-            this.tbSerach.Name = "tbSerach";
-            this.tbSerach.Size = new System.Drawing.Size(171, 20);
-            this.tbSerach.TabIndex = 37;
+            this.tbSearch.Location = new System.Drawing.Point(37, 362);
+            this.tbSearch.Name = "tbSearch";
+            this.tbSearch.Size = new System.Drawing.Size(171, 20);
+            this.tbSearch.TabIndex = 37;
             // 
             // lbFavorites
             // 
@@ -63,7 +63,7 @@ namespace Juxtapose
             // 
             this.gbSaved.Controls.Add(this.lbFavorites);
             this.gbSaved.Controls.Add(this.btnSearch);
-            this.gbSaved.Controls.Add(this.tbSerach);
+            this.gbSaved.Controls.Add(this.tbSearch);
             this.gbSaved.Controls.Add(this.btnDelete);
             this.gbSaved.Location = new System.Drawing.Point(3, 3);
             this.gbSaved.Name = "gbSaved";
@@ -303,7 +303,7 @@ namespace Juxtapose
 
         #endregion
 
-        private System.Windows.Forms.TextBox tbSerach;
+        private System.Windows.Forms.TextBox tbSearch;
         private System.Windows.Forms.ListBox lbFavorites;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnSearch;
